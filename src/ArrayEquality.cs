@@ -1,0 +1,27 @@
+internal static class ArrayEquality
+{
+    public static bool AreEqual(int[] first, int[] second)
+    {
+        if (first == second)
+        {
+            return true;
+        }
+        if (first == null || second == null)
+        {
+            return false;
+        }
+        int num = first.Length;
+        if (num != second.Length)
+        {
+            return false;
+        }
+        for (int i = 0; i < first.Length; i++)
+        {
+            if (first[i] != second[i])
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+internal sealed class ByteValue2 : ValueBase
+{
+    private byte value;
+    public byte GetValue()
+    {
+        byte result = value;
+        return result;
+    }
+    public void SetValue(byte value)
+    {
+        this.value = value;
+    }
+    public override ValueBase Clone()
+    {
+        ByteValue2 copy = new ByteValue2();
+        copy.SetValue(value);
+        copy.Relative(Relative());
+        return copy;
+    }
+    public override object Value
+    {
+        get
+        {
+            return GetValue();
+        }
+        set
+        {
+            switch (value)
+            {
+                case short number:
+                    SetValue((byte)number);
+                    break;
+                case int number:
+                    SetValue((byte)number);
+                    break;
+                case long number:
+                    SetValue((byte)number);
+                    break;
+                case ushort number:
+                    SetValue((byte)number);
+                    break;
+                case uint number:
+                    SetValue((byte)number);
+                    break;
+                case ulong number:
+                    SetValue((byte)number);
+                    break;
+                case float number:
+                    SetValue((byte)number);
+                    break;
+                case double number:
+                    SetValue((byte)number);
+                    break;
+                default:
+                    SetValue(Convert.ToByte(value));
+                    break;
+            }
+        }
+    }
+    public override ValueKind Kind
+    {
+        get
+        {
+            return ValueKind.Byte;
+        }
+    }
+    public override ValueBase CopyFrom(ValueBase other)
+    {
+        Relative(other.Relative());
+        switch (other.Kind)
+        {
+            case ValueKind.Char:
+                SetValue(Convert.ToByte(((ByteValue)other).GetValue()));
+                break;
+            case ValueKind.Byte:
+                SetValue(((ByteValue2)other).GetValue());
+                break;
+            case ValueKind.Int16:
+                SetValue((byte)((ShortValue)other).Amount());
+                break;
+            case ValueKind.Int32:
+                SetValue((byte)((IntValue)other).Value());
+                break;
+            case ValueKind.Int64:
+                SetValue((byte)((Int64Value)other).GetValue());
+                break;
+            case ValueKind.SByte:
+                SetValue((byte)((LongValue)other).GetValue());
+                break;
+            case ValueKind.Decimal:
+                SetValue(Convert.ToByte(((DecimalValue)other).GetValue()));
+                break;
+            case ValueKind.Single:
+                SetValue((byte)((BoolValue)other).GetValue());
+                break;
+            case ValueKind.Double:
+                SetValue((byte)((BooleanValue)other).GetValue());
+                break;
+            case ValueKind.IntPtr:
+                SetValue((byte)(int)(IntPtr)((NativeIntValue)other).Value());
+                break;
+            case ValueKind.UIntPtr:
+                SetValue((byte)(uint)(UIntPtr)((NativeUIntValue)other).GetValue());
+                break;
+            case ValueKind.UInt16:
+                SetValue((byte)((UShortValue)other).GetValue());
+                break;
+            case ValueKind.UInt32:
+                SetValue((byte)((IntPtrValue)other).GetValue());
+                break;
+            case ValueKind.UInt64:
+                SetValue((byte)((UInt64Value)other).GetValue());
+                break;
+            case ValueKind.Object:
+                SetValue(Convert.ToByte(((ObjectNode)other).GetValue()));
+                break;
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+
+/// <summary>
+/// Holds a native-size integer. It also accepts a function pointer from a MethodValue.
+/// </summary>
+internal sealed class NativeIntValue : ValueBase
+{
+	private nint value;
+
+	public nint Value()
+	{
+		return this.value;
+	}
+
+	public void Value(nint value)
+	{
+		this.value = value;
+	}
+
+	public override ValueBase Clone()
+	{
+		NativeIntValue copy = new NativeIntValue();
+		copy.Value(this.value);
+		copy.Tag(this.Tag());
+		return copy;
+	}
+
+	public override object Content()
+	{
+		return this.Value();
+	}
+
+	/// <summary>
+	/// An unboxing cast: anything other than a boxed nint throws InvalidCastException.
+	/// </summary>
+	public override void Content(object content)
+	{
+		this.Value((nint) content);
+	}
+
+	public override ValueKind Kind()
+	{
+		return ValueKind.IntPtr;
+	}
+
+	/// <summary>
+	/// Copies the tag first, then converts by kind. Any kind not listed throws
+	/// ArgumentOutOfRangeException.
+	/// </summary>
+	public override ValueBase Assign(ValueBase other)
+	{
+		this.Tag(other.Tag());
+		ValueKind kind = other.Kind();
+		switch (kind)
+		{
+		case ValueKind.IntPtr:
+			this.Value(((NativeIntValue) other).Value());
+			break;
+		case ValueKind.Byte:
+			this.Value((IntPtr) (int) ((ByteValue2) other).GetValue());
+			break;
+		case ValueKind.Int16:
+			this.Value((IntPtr) (int) ((ShortValue) other).Amount());
+			break;
+		case ValueKind.Int32:
+			this.Value((IntPtr) ((IntValue) other).Value());
+			break;
+		case ValueKind.SByte:
+			this.Value((IntPtr) (int) ((LongValue) other).GetValue());
+			break;
+		case ValueKind.UInt16:
+			this.Value((IntPtr) (int) ((UShortValue) other).GetValue());
+			break;
+		case ValueKind.UInt32:
+			// Unsigned values are widened to long before conversion. On a 32-bit process, values
+			// above the int range can overflow the IntPtr conversion.
+			this.Value((IntPtr) (long) ((IntPtrValue) other).GetValue());
+			break;
+		case ValueKind.Int64:
+			this.Value((IntPtr) ((Int64Value) other).GetValue());
+			break;
+		case ValueKind.UInt64:
+			this.Value((IntPtr) (long) ((UInt64Value) other).GetValue());
+			break;
+		case ValueKind.Object:
+			this.Value((nint) ((ObjectNode) other).GetValue());
+			break;
+		case ValueKind.Enum:
+			this.Value((IntPtr) (long) ((BooleanValue) other).GetValue());
+			break;
+		case ValueKind.Decimal:
+			// Goes through Int64, so the decimal is rounded to a whole number before it is stored.
+			this.Value(new IntPtr(Convert.ToInt64(((DecimalValue) other).GetValue())));
+			break;
+		case ValueKind.Char:
+			this.Value((IntPtr) (long) ((BoolValue) other).GetValue());
+			break;
+		case ValueKind.FunctionPointer:
+			MethodValue method = (MethodValue) other;
+			this.Value(method.GetFunctionPointer());
+			break;
+		default:
+			throw new ArgumentOutOfRangeException();
+		}
+		return this;
+	}
+}

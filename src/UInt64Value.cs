@@ -1,0 +1,114 @@
+using System;
+internal sealed class UInt64Value : ValueBase
+{
+    private ulong value;
+    public ulong GetValue()
+    {
+        ulong result = value;
+        return result;
+    }
+    public void SetValue(ulong value)
+    {
+        this.value = value;
+    }
+    public override object Value
+    {
+        get
+        {
+            return GetValue();
+        }
+        set
+        {
+            switch (value)
+            {
+                case short number:
+                    SetValue((ulong)number);
+                    break;
+                case int number:
+                    SetValue((ulong)number);
+                    break;
+                case long number:
+                    SetValue((ulong)number);
+                    break;
+                case float number:
+                    SetValue((ulong)number);
+                    break;
+                case double number:
+                    SetValue((ulong)number);
+                    break;
+                default:
+                    SetValue(Convert.ToUInt64(value));
+                    break;
+            }
+        }
+    }
+    public override ValueBase Clone()
+    {
+        UInt64Value copy = new UInt64Value();
+        copy.SetValue(value);
+        copy.Relative(Relative());
+        return copy;
+    }
+    public override ValueKind Kind
+    {
+        get
+        {
+            return ValueKind.UInt64;
+        }
+    }
+    public override ValueBase CopyFrom(ValueBase other)
+    {
+        Relative(other.Relative());
+        switch (other.Kind)
+        {
+            case ValueKind.Char:
+                SetValue(Convert.ToByte(((ByteValue)other).GetValue()));
+                break;
+            case ValueKind.Byte:
+                SetValue(((ByteValue2)other).GetValue());
+                break;
+            case ValueKind.Int16:
+                SetValue((ulong)((ShortValue)other).Amount());
+                break;
+            case ValueKind.Int32:
+                SetValue((ulong)((IntValue)other).Value());
+                break;
+            case ValueKind.SByte:
+                SetValue((ulong)((LongValue)other).GetValue());
+                break;
+            case ValueKind.UInt16:
+                SetValue((ulong)((UShortValue)other).GetValue());
+                break;
+            case ValueKind.UInt32:
+                SetValue((ulong)((IntPtrValue)other).GetValue());
+                break;
+            case ValueKind.Int64:
+                SetValue((ulong)((Int64Value)other).GetValue());
+                break;
+            case ValueKind.UInt64:
+                SetValue(((UInt64Value)other).GetValue());
+                break;
+            case ValueKind.Decimal:
+                SetValue(Convert.ToUInt64(((DecimalValue)other).GetValue()));
+                break;
+            case ValueKind.Object:
+                SetValue(Convert.ToUInt64(((ObjectNode)other).GetValue()));
+                break;
+            case ValueKind.IntPtr:
+                SetValue((ulong)(long)(IntPtr)((NativeIntValue)other).Value());
+                break;
+            case ValueKind.UIntPtr:
+                SetValue((ulong)(UIntPtr)((NativeUIntValue)other).GetValue());
+                break;
+            case ValueKind.Double:
+                SetValue((ulong)((BooleanValue)other).GetValue());
+                break;
+            case ValueKind.Single:
+                SetValue((ulong)((BoolValue)other).GetValue());
+                break;
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}
