@@ -15,47 +15,44 @@ internal sealed class ByteValue2 : ValueBase
     {
         ByteValue2 copy = new ByteValue2();
         copy.SetValue(value);
-        copy.Relative(Relative());
+        copy.Tag(Tag());
         return copy;
     }
-    public override object Value
+    public override object Content()
     {
-        get
+        return GetValue();
+    }
+    public override void Content(object value)
+    {
+        switch (value)
         {
-            return GetValue();
-        }
-        set
-        {
-            switch (value)
-            {
-                case short number:
-                    SetValue((byte)number);
-                    break;
-                case int number:
-                    SetValue((byte)number);
-                    break;
-                case long number:
-                    SetValue((byte)number);
-                    break;
-                case ushort number:
-                    SetValue((byte)number);
-                    break;
-                case uint number:
-                    SetValue((byte)number);
-                    break;
-                case ulong number:
-                    SetValue((byte)number);
-                    break;
-                case float number:
-                    SetValue((byte)number);
-                    break;
-                case double number:
-                    SetValue((byte)number);
-                    break;
-                default:
-                    SetValue(Convert.ToByte(value));
-                    break;
-            }
+            case short number:
+                SetValue((byte)number);
+                break;
+            case int number:
+                SetValue((byte)number);
+                break;
+            case long number:
+                SetValue((byte)number);
+                break;
+            case ushort number:
+                SetValue((byte)number);
+                break;
+            case uint number:
+                SetValue((byte)number);
+                break;
+            case ulong number:
+                SetValue((byte)number);
+                break;
+            case float number:
+                SetValue((byte)number);
+                break;
+            case double number:
+                SetValue((byte)number);
+                break;
+            default:
+                SetValue(Convert.ToByte(value));
+                break;
         }
     }
     public override ValueKind Kind
@@ -67,7 +64,7 @@ internal sealed class ByteValue2 : ValueBase
     }
     public override ValueBase CopyFrom(ValueBase other)
     {
-        Relative(other.Relative());
+        Tag(other.Tag());
         switch (other.Kind)
         {
             case ValueKind.Char:

@@ -79,9 +79,12 @@ internal sealed class IntValue : ValueBase
 		return copy;
 	}
 
-	public override ValueKind Kind()
+	public override ValueKind Kind
 	{
-		return ValueKind.Int32;
+		get
+		{
+			return ValueKind.Int32;
+		}
 	}
 
 	/// <summary>
@@ -89,12 +92,12 @@ internal sealed class IntValue : ValueBase
 	/// case casts to the class paired with that kind, and an unlisted kind throws
 	/// ArgumentOutOfRangeException.
 	/// </summary>
-	public override ValueBase Assign(ValueBase other)
+	public override ValueBase CopyFrom(ValueBase other)
 	{
 		this.Tag(other.Tag());
-		switch (other.Kind())
+		switch (other.Kind)
 		{
-		case ValueKind.Boolean:
+		case ValueKind.Char:
 			this.Value((int) Convert.ToByte(((ByteValue) other).GetValue()));
 			break;
 		case ValueKind.Byte:
@@ -123,15 +126,15 @@ internal sealed class IntValue : ValueBase
 			this.Value(Convert.ToInt32(((ObjectNode) other).GetValue()));
 			break;
 		case ValueKind.IntPtr:
-			this.Value(((NativeIntValue) other).Value().ToInt32());
+			this.Value(((IntPtr) ((NativeIntValue) other).Value()).ToInt32());
 			break;
 		case ValueKind.UIntPtr:
 			this.Value((int) ((NativeUIntValue) other).GetValue().ToUInt32());
 			break;
-		case ValueKind.Enum:
+		case ValueKind.Double:
 			this.Value((int) ((BooleanValue) other).GetValue());
 			break;
-		case ValueKind.Char:
+		case ValueKind.Single:
 			this.Value((int) ((BoolValue) other).GetValue());
 			break;
 		case ValueKind.UInt64:

@@ -38,19 +38,22 @@ internal sealed class NativeIntValue : ValueBase
 		this.Value((nint) content);
 	}
 
-	public override ValueKind Kind()
+	public override ValueKind Kind
 	{
-		return ValueKind.IntPtr;
+		get
+		{
+			return ValueKind.IntPtr;
+		}
 	}
 
 	/// <summary>
 	/// Copies the tag first, then converts by kind. Any kind not listed throws
 	/// ArgumentOutOfRangeException.
 	/// </summary>
-	public override ValueBase Assign(ValueBase other)
+	public override ValueBase CopyFrom(ValueBase other)
 	{
 		this.Tag(other.Tag());
-		ValueKind kind = other.Kind();
+		ValueKind kind = other.Kind;
 		switch (kind)
 		{
 		case ValueKind.IntPtr:
@@ -85,14 +88,14 @@ internal sealed class NativeIntValue : ValueBase
 		case ValueKind.Object:
 			this.Value((nint) ((ObjectNode) other).GetValue());
 			break;
-		case ValueKind.Enum:
+		case ValueKind.Double:
 			this.Value((IntPtr) (long) ((BooleanValue) other).GetValue());
 			break;
 		case ValueKind.Decimal:
 			// Goes through Int64, so the decimal is rounded to a whole number before it is stored.
 			this.Value(new IntPtr(Convert.ToInt64(((DecimalValue) other).GetValue())));
 			break;
-		case ValueKind.Char:
+		case ValueKind.Single:
 			this.Value((IntPtr) (long) ((BoolValue) other).GetValue());
 			break;
 		case ValueKind.FunctionPointer:

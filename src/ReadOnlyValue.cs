@@ -1,16 +1,13 @@
 using System;
 internal abstract class ReadOnlyValue : ValueBase
 {
-    public override object Value
+    public override object Content()
     {
-        get
-        {
-            throw new InvalidOperationException();
-        }
-        set
-        {
-            throw new InvalidOperationException();
-        }
+        throw new InvalidOperationException();
+    }
+    public override void Content(object value)
+    {
+        throw new InvalidOperationException();
     }
     public override bool IsValid
     {

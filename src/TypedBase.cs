@@ -17,9 +17,9 @@ internal abstract class TypedBase : ReadOnlyValue
 		this.targetType = targetType;
 	}
 
-	public abstract object Content();
+	public abstract override object Content();
 
-	public abstract void Content(object content);
+	public abstract override void Content(object content);
 
 	public abstract bool IsCompatibleWith(TypedBase other);
 }

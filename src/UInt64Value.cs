@@ -11,42 +11,39 @@ internal sealed class UInt64Value : ValueBase
     {
         this.value = value;
     }
-    public override object Value
+    public override object Content()
     {
-        get
+        return GetValue();
+    }
+    public override void Content(object value)
+    {
+        switch (value)
         {
-            return GetValue();
-        }
-        set
-        {
-            switch (value)
-            {
-                case short number:
-                    SetValue((ulong)number);
-                    break;
-                case int number:
-                    SetValue((ulong)number);
-                    break;
-                case long number:
-                    SetValue((ulong)number);
-                    break;
-                case float number:
-                    SetValue((ulong)number);
-                    break;
-                case double number:
-                    SetValue((ulong)number);
-                    break;
-                default:
-                    SetValue(Convert.ToUInt64(value));
-                    break;
-            }
+            case short number:
+                SetValue((ulong)number);
+                break;
+            case int number:
+                SetValue((ulong)number);
+                break;
+            case long number:
+                SetValue((ulong)number);
+                break;
+            case float number:
+                SetValue((ulong)number);
+                break;
+            case double number:
+                SetValue((ulong)number);
+                break;
+            default:
+                SetValue(Convert.ToUInt64(value));
+                break;
         }
     }
     public override ValueBase Clone()
     {
         UInt64Value copy = new UInt64Value();
         copy.SetValue(value);
-        copy.Relative(Relative());
+        copy.Tag(Tag());
         return copy;
     }
     public override ValueKind Kind
@@ -58,7 +55,7 @@ internal sealed class UInt64Value : ValueBase
     }
     public override ValueBase CopyFrom(ValueBase other)
     {
-        Relative(other.Relative());
+        Tag(other.Tag());
         switch (other.Kind)
         {
             case ValueKind.Char:

@@ -109,19 +109,17 @@ internal sealed class ObjectNode : ValueBase
 		content = value;
 	}
 
-	public override object Value
+	public override object Content()
 	{
-		get
-		{
-			return GetValue();
-		}
-		set
-		{
-			SetValue(value);
-		}
+		return GetValue();
 	}
 
-	public override ValueKind IsValid
+	public override void Content(object value)
+	{
+		SetValue(value);
+	}
+
+	public override ValueKind Kind
 	{
 		get
 		{
@@ -130,13 +128,13 @@ internal sealed class ObjectNode : ValueBase
 	}
 
 	/// <summary>
-	/// The flags are copied before the value. Any kind of source is accepted because Value is read
+	/// The tag is copied before the value. Any kind of source is accepted because Content() is read
 	/// as an object.
 	/// </summary>
 	public override ValueBase CopyFrom(ValueBase source)
 	{
-		SetFlags(source.GetFlags());
-		SetValue(source.Value);
+		Tag(source.Tag());
+		SetValue(source.Content());
 		return this;
 	}
 
@@ -147,7 +145,7 @@ internal sealed class ObjectNode : ValueBase
 	{
 		ObjectNode node = new ObjectNode();
 		node.SetValue(content);
-		node.SetFlags(GetFlags());
+		node.Tag(Tag());
 		return node;
 	}
 }
@@ -815,7 +813,7 @@ internal sealed class IndexNode : ReadOnlyValue
 		index = value;
 	}
 
-	public override ValueKind IsValid
+	public override ValueKind Kind
 	{
 		get
 		{
@@ -825,12 +823,12 @@ internal sealed class IndexNode : ReadOnlyValue
 
 	/// <summary>
 	/// Accepts only another index value. Any other kind throws ArgumentOutOfRangeException after
-	/// the flags have already been copied.
+	/// the tag has already been copied.
 	/// </summary>
 	public override ValueBase CopyFrom(ValueBase source)
 	{
-		SetFlags(source.GetFlags());
-		ValueKind kind = source.IsValid;
+		Tag(source.Tag());
+		ValueKind kind = source.Kind;
 		if (kind == ValueKind.Index)
 		{
 			SetIndex(((IndexNode)(object)source).GetIndex());
@@ -846,7 +844,7 @@ internal sealed class IndexNode : ReadOnlyValue
 	{
 		IndexNode node = new IndexNode();
 		node.SetIndex(index);
-		node.SetFlags(GetFlags());
+		node.Tag(Tag());
 		return node;
 	}
 }
