@@ -1,0 +1,7 @@
+/// <summary>
+/// The category of a PairBase.
+/// </summary>
+internal enum Category
+{
+	IntPair
+}
