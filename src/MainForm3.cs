@@ -37,62 +37,62 @@ public sealed class MainForm3 : Form
     }
     private void LoadConfig()
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "\\oEakNK'![", new object[1] { this });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "\\oEakNK'![", new object[1] { this });
     }
     private void SaveConfig()
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "Y(2LmNK'![", new object[1] { this });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "Y(2LmNK'![", new object[1] { this });
     }
     private void MainForm3_Load(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "o\"0mBNK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "o\"0mBNK'![", new object[3] { this, sender, e });
     }
     private void cancelButton_Click(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "3P193NK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "3P193NK'![", new object[3] { this, sender, e });
     }
     private void udpRadioIpComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "FM!NnNK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "FM!NnNK'![", new object[3] { this, sender, e });
     }
     private void udpRadioPortComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "ft*0(NK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "ft*0(NK'![", new object[3] { this, sender, e });
     }
     private void udpRadioProtocolComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "=LsKQNK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "=LsKQNK'![", new object[3] { this, sender, e });
     }
     private void udpRadioModelComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "fsQg#NK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "fsQg#NK'![", new object[3] { this, sender, e });
     }
     private void udpRadioPortOrderComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "/@CIuNK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "/@CIuNK'![", new object[3] { this, sender, e });
     }
     private void udpRadioPortNumericUpDown_ValueChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "CUK._NK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "CUK._NK'![", new object[3] { this, sender, e });
     }
     private void udpRadioCurrentLabelComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "UU6#ANK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "UU6#ANK'![", new object[3] { this, sender, e });
     }
     private void udpRadioElFuseStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "qm;?DNK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "qm;?DNK'![", new object[3] { this, sender, e });
     }
     private void udpRadioAlarmStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "1UN.&NK'![", new object[3] { this, sender, e });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "1UN.&NK'![", new object[3] { this, sender, e });
     }
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
         object[] args = new object[3] { this, msg, keyData };
         try
         {
-            return (bool)ResourceAccess.GetHost().Evaluate(ResourceAccess.OpenResourceStream(), "g:!!%NK'![", args);
+            return (bool)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "g:!!%NK'![", args);
         }
         finally
         {
@@ -101,14 +101,14 @@ public sealed class MainForm3 : Form
     }
     protected override void Dispose(bool disposing)
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), ";7;IFNK'![", new object[2] { this, disposing });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), ";7;IFNK'![", new object[2] { this, disposing });
     }
     private void RefreshControls()
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "Kpdp]NK'![", new object[1] { this });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "Kpdp]NK'![", new object[1] { this });
     }
     private void InitializeComponent()
     {
-        ResourceAccess.GetHost().Execute(ResourceAccess.OpenResourceStream(), "]QB0pNK'![", new object[1] { this });
+        ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "]QB0pNK'![", new object[1] { this });
     }
 }

@@ -6,7 +6,7 @@ internal sealed class SerialPortHelper
         object[] array = new object[2] { port, null };
         try
         {
-            return (bool)ResourceAccess.GetHost().Evaluate(ResourceAccess.OpenResourceStream(), "JV9&ENK'![", array);
+            return (bool)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "JV9&ENK'![", array);
         }
         finally
         {
@@ -15,10 +15,10 @@ internal sealed class SerialPortHelper
     }
     private static int ParsePortNumber(string portName)
     {
-        return (int)ResourceAccess.GetHost().Evaluate(ResourceAccess.OpenResourceStream(), "", new object[1] { portName });
+        return (int)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "", new object[1] { portName });
     }
     internal static bool IsAvailable(string portName)
     {
-        return (bool)ResourceAccess.GetHost().Evaluate(ResourceAccess.OpenResourceStream(), "", new object[1] { portName });
+        return (bool)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "", new object[1] { portName });
     }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// The block header that RecordHeader holds; its content is filled by the engine.
+/// </summary>
+internal sealed class BlockHeader
+{
+}
