@@ -98,10 +98,10 @@ internal sealed class IntValue : ValueBase
 		switch (other.Kind)
 		{
 		case ValueKind.Char:
-			this.Value((int) Convert.ToByte(((ByteValue) other).GetValue()));
+			this.Value((int) Convert.ToByte(((CharValue) other).GetValue()));
 			break;
 		case ValueKind.Byte:
-			this.Value((int) ((ByteValue2) other).GetValue());
+			this.Value((int) ((ByteValue) other).GetValue());
 			break;
 		case ValueKind.Int16:
 			this.Value((int) ((ShortValue) other).Amount());
@@ -110,7 +110,7 @@ internal sealed class IntValue : ValueBase
 			this.Value(((IntValue) other).Value());
 			break;
 		case ValueKind.SByte:
-			this.Value((int) ((LongValue) other).GetValue());
+			this.Value((int) ((SByteValue) other).GetValue());
 			break;
 		case ValueKind.UInt16:
 			this.Value((int) ((UShortValue) other).GetValue());
@@ -123,7 +123,7 @@ internal sealed class IntValue : ValueBase
 			this.Value(Convert.ToInt32(RuntimeHelpers.GetObjectValue(((DecimalValue) other).GetValue())));
 			break;
 		case ValueKind.Object:
-			this.Value(Convert.ToInt32(((ObjectNode) other).GetValue()));
+			this.Value(Convert.ToInt32(((ObjectValue) other).GetValue()));
 			break;
 		case ValueKind.IntPtr:
 			this.Value(((IntPtr) ((NativeIntValue) other).Value()).ToInt32());
@@ -132,16 +132,16 @@ internal sealed class IntValue : ValueBase
 			this.Value((int) ((NativeUIntValue) other).GetValue().ToUInt32());
 			break;
 		case ValueKind.Double:
-			this.Value((int) ((BooleanValue) other).GetValue());
+			this.Value((int) ((DoubleValue) other).GetValue());
 			break;
 		case ValueKind.Single:
-			this.Value((int) ((BoolValue) other).GetValue());
+			this.Value((int) ((SingleValue) other).GetValue());
 			break;
 		case ValueKind.UInt64:
 			this.Value((int) ((UInt64Value) other).GetValue());
 			break;
 		case ValueKind.UInt32:
-			this.Value((int) ((IntPtrValue) other).GetValue());
+			this.Value((int) ((UInt32Value) other).GetValue());
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();

@@ -60,7 +60,7 @@ internal sealed class NativeIntValue : ValueBase
 			this.Value(((NativeIntValue) other).Value());
 			break;
 		case ValueKind.Byte:
-			this.Value((IntPtr) (int) ((ByteValue2) other).GetValue());
+			this.Value((IntPtr) (int) ((ByteValue) other).GetValue());
 			break;
 		case ValueKind.Int16:
 			this.Value((IntPtr) (int) ((ShortValue) other).Amount());
@@ -69,7 +69,7 @@ internal sealed class NativeIntValue : ValueBase
 			this.Value((IntPtr) ((IntValue) other).Value());
 			break;
 		case ValueKind.SByte:
-			this.Value((IntPtr) (int) ((LongValue) other).GetValue());
+			this.Value((IntPtr) (int) ((SByteValue) other).GetValue());
 			break;
 		case ValueKind.UInt16:
 			this.Value((IntPtr) (int) ((UShortValue) other).GetValue());
@@ -77,7 +77,7 @@ internal sealed class NativeIntValue : ValueBase
 		case ValueKind.UInt32:
 			// Unsigned values are widened to long before conversion. On a 32-bit process, values
 			// above the int range can overflow the IntPtr conversion.
-			this.Value((IntPtr) (long) ((IntPtrValue) other).GetValue());
+			this.Value((IntPtr) (long) ((UInt32Value) other).GetValue());
 			break;
 		case ValueKind.Int64:
 			this.Value((IntPtr) ((Int64Value) other).GetValue());
@@ -86,17 +86,17 @@ internal sealed class NativeIntValue : ValueBase
 			this.Value((IntPtr) (long) ((UInt64Value) other).GetValue());
 			break;
 		case ValueKind.Object:
-			this.Value((nint) ((ObjectNode) other).GetValue());
+			this.Value((nint) ((ObjectValue) other).GetValue());
 			break;
 		case ValueKind.Double:
-			this.Value((IntPtr) (long) ((BooleanValue) other).GetValue());
+			this.Value((IntPtr) (long) ((DoubleValue) other).GetValue());
 			break;
 		case ValueKind.Decimal:
 			// Goes through Int64, so the decimal is rounded to a whole number before it is stored.
 			this.Value(new IntPtr(Convert.ToInt64(((DecimalValue) other).GetValue())));
 			break;
 		case ValueKind.Single:
-			this.Value((IntPtr) (long) ((BoolValue) other).GetValue());
+			this.Value((IntPtr) (long) ((SingleValue) other).GetValue());
 			break;
 		case ValueKind.FunctionPointer:
 			MethodValue method = (MethodValue) other;

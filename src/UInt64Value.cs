@@ -59,10 +59,10 @@ internal sealed class UInt64Value : ValueBase
         switch (other.Kind)
         {
             case ValueKind.Char:
-                SetValue(Convert.ToByte(((ByteValue)other).GetValue()));
+                SetValue(Convert.ToByte(((CharValue)other).GetValue()));
                 break;
             case ValueKind.Byte:
-                SetValue(((ByteValue2)other).GetValue());
+                SetValue(((ByteValue)other).GetValue());
                 break;
             case ValueKind.Int16:
                 SetValue((ulong)((ShortValue)other).Amount());
@@ -71,13 +71,13 @@ internal sealed class UInt64Value : ValueBase
                 SetValue((ulong)((IntValue)other).Value());
                 break;
             case ValueKind.SByte:
-                SetValue((ulong)((LongValue)other).GetValue());
+                SetValue((ulong)((SByteValue)other).GetValue());
                 break;
             case ValueKind.UInt16:
                 SetValue((ulong)((UShortValue)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                SetValue((ulong)((IntPtrValue)other).GetValue());
+                SetValue((ulong)((UInt32Value)other).GetValue());
                 break;
             case ValueKind.Int64:
                 SetValue((ulong)((Int64Value)other).GetValue());
@@ -89,7 +89,7 @@ internal sealed class UInt64Value : ValueBase
                 SetValue(Convert.ToUInt64(((DecimalValue)other).GetValue()));
                 break;
             case ValueKind.Object:
-                SetValue(Convert.ToUInt64(((ObjectNode)other).GetValue()));
+                SetValue(Convert.ToUInt64(((ObjectValue)other).GetValue()));
                 break;
             case ValueKind.IntPtr:
                 SetValue((ulong)(long)(IntPtr)((NativeIntValue)other).Value());
@@ -98,10 +98,10 @@ internal sealed class UInt64Value : ValueBase
                 SetValue((ulong)(UIntPtr)((NativeUIntValue)other).GetValue());
                 break;
             case ValueKind.Double:
-                SetValue((ulong)((BooleanValue)other).GetValue());
+                SetValue((ulong)((DoubleValue)other).GetValue());
                 break;
             case ValueKind.Single:
-                SetValue((ulong)((BoolValue)other).GetValue());
+                SetValue((ulong)((SingleValue)other).GetValue());
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

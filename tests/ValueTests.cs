@@ -12,11 +12,11 @@ public class IntValueTests
 		big.SetValue(1L + int.MaxValue);
 		Assert.Throws<OverflowException>(() => target.CopyFrom(big));
 
-		BoolValue fraction = new BoolValue();
+		SingleValue fraction = new SingleValue();
 		fraction.SetValue(2.9f);
 		Assert.Equal(2, ((IntValue) target.CopyFrom(fraction)).Value());
 
-		ByteValue letter = new ByteValue();
+		CharValue letter = new CharValue();
 		letter.SetValue('A');
 		Assert.Equal(65, ((IntValue) target.CopyFrom(letter)).Value());
 	}
@@ -25,7 +25,7 @@ public class IntValueTests
 	public void CopyFromAnUnlistedKindThrowsAfterCopyingTheTag()
 	{
 		IntValue target = new IntValue();
-		IndexNode source = new IndexNode();
+		IndexValue source = new IndexValue();
 		source.Tag(7);
 		Assert.Throws<ArgumentOutOfRangeException>(() => target.CopyFrom(source));
 		Assert.Equal(7, target.Tag());
@@ -65,11 +65,11 @@ public class UnsignedAndByteValueTests
 	}
 
 	[Fact]
-	public void ByteValue2RejectsADecimalBeyondAByte()
+	public void ByteValueRejectsADecimalBeyondAByte()
 	{
 		DecimalValue source = new DecimalValue();
 		source.SetValue(300m);
-		Assert.Throws<OverflowException>(() => new ByteValue2().CopyFrom(source));
+		Assert.Throws<OverflowException>(() => new ByteValue().CopyFrom(source));
 	}
 }
 
@@ -87,28 +87,28 @@ public class NativeIntValueTests
 	}
 }
 
-public class NodeTests
+public class ObjectAndIndexValueTests
 {
 	[Fact]
-	public void ObjectNodeTakesAnyContentAndItsCloneSharesIt()
+	public void ObjectValueTakesAnyContentAndItsCloneSharesIt()
 	{
 		IntValue number = new IntValue();
 		number.Value(9);
-		ObjectNode node = new ObjectNode();
-		node.CopyFrom(number);
-		Assert.Equal(9, node.GetValue());
+		ObjectValue holder = new ObjectValue();
+		holder.CopyFrom(number);
+		Assert.Equal(9, holder.GetValue());
 
 		object shared = new object();
-		node.SetValue(shared);
-		Assert.Same(shared, ((ObjectNode) node.Clone()).GetValue());
+		holder.SetValue(shared);
+		Assert.Same(shared, ((ObjectValue) holder.Clone()).GetValue());
 	}
 
 	[Fact]
-	public void IndexNodeTakesOnlyAnIndex()
+	public void IndexValueTakesOnlyAnIndex()
 	{
-		IndexNode source = new IndexNode();
+		IndexValue source = new IndexValue();
 		source.SetIndex(4);
-		IndexNode target = new IndexNode();
+		IndexValue target = new IndexValue();
 		target.CopyFrom(source);
 		Assert.Equal(4, target.GetIndex());
 		Assert.Throws<ArgumentOutOfRangeException>(() => target.CopyFrom(new IntValue()));

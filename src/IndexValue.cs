@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Holds an int index and always reports ValueKind.Index.
 /// </summary>
-internal sealed class IndexNode : ReadOnlyValue
+internal sealed class IndexValue : ReadOnlyValue
 {
 	private int index;
 
@@ -35,7 +35,7 @@ internal sealed class IndexNode : ReadOnlyValue
 		ValueKind kind = source.Kind;
 		if (kind == ValueKind.Index)
 		{
-			SetIndex(((IndexNode)(object)source).GetIndex());
+			SetIndex(((IndexValue)(object)source).GetIndex());
 		}
 		else
 		{
@@ -46,7 +46,7 @@ internal sealed class IndexNode : ReadOnlyValue
 
 	public override ValueBase Clone()
 	{
-		IndexNode node = new IndexNode();
+		IndexValue node = new IndexValue();
 		node.SetIndex(index);
 		node.Tag(Tag());
 		return node;

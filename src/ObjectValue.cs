@@ -1,7 +1,7 @@
 /// <summary>
 /// Holds any object as its value and always reports ValueKind.Object.
 /// </summary>
-internal sealed class ObjectNode : ValueBase
+internal sealed class ObjectValue : ValueBase
 {
 	private object content;
 
@@ -49,7 +49,7 @@ internal sealed class ObjectNode : ValueBase
 	/// </summary>
 	public override ValueBase Clone()
 	{
-		ObjectNode node = new ObjectNode();
+		ObjectValue node = new ObjectValue();
 		node.SetValue(content);
 		node.Tag(Tag());
 		return node;

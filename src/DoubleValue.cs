@@ -1,16 +1,16 @@
 /// <summary>
-/// Holds a uint value of kind ValueKind.UInt32.
+/// Holds a double value of kind ValueKind.Double.
 /// </summary>
-internal sealed class IntPtrValue : ValueBase
+internal sealed class DoubleValue : ValueBase
 {
-	private uint value;
+	private double value;
 
-	public uint GetValue()
+	public double GetValue()
 	{
 		return this.value;
 	}
 
-	public void SetValue(uint value)
+	public void SetValue(double value)
 	{
 		this.value = value;
 	}
@@ -24,7 +24,7 @@ internal sealed class IntPtrValue : ValueBase
 	{
 		get
 		{
-			return ValueKind.UInt32;
+			return ValueKind.Double;
 		}
 	}
 }

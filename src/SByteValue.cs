@@ -1,7 +1,7 @@
 /// <summary>
 /// Holds a sbyte value of kind ValueKind.SByte.
 /// </summary>
-internal sealed class LongValue : ValueBase
+internal sealed class SByteValue : ValueBase
 {
 	private sbyte value;
 

@@ -1,16 +1,16 @@
 /// <summary>
-/// Holds a float value of kind ValueKind.Single.
+/// Holds a uint value of kind ValueKind.UInt32.
 /// </summary>
-internal sealed class BoolValue : ValueBase
+internal sealed class UInt32Value : ValueBase
 {
-	private float value;
+	private uint value;
 
-	public float GetValue()
+	public uint GetValue()
 	{
 		return this.value;
 	}
 
-	public void SetValue(float value)
+	public void SetValue(uint value)
 	{
 		this.value = value;
 	}
@@ -24,7 +24,7 @@ internal sealed class BoolValue : ValueBase
 	{
 		get
 		{
-			return ValueKind.Single;
+			return ValueKind.UInt32;
 		}
 	}
 }
