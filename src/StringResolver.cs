@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -163,20 +164,20 @@ internal static partial class StringResolver
 				}
 				key = callerSeed;
 				callerSeed = 0;
-				long ticks = TimeSource.GetTimestamp();
+				long ticks = Stopwatch.GetTimestamp();
 				key ^= (int)(uint)ticks;
 				key ^= 1787955956;
 				key ^= 0x13032CDE;
 				int mixed = (key + 531390973) ^ 1374650418;
 				int step = 117;
-				AsyncHelpers.IntTaskStateThree sequence = new AsyncHelpers.IntTaskStateThree(-2);
-				sequence.sync = mixed;
-				Cursor<int> cursor = ((AsyncStateBase<int>)sequence).GetCursor();
+				LowByteSequence sequence = new LowByteSequence(-2);
+				sequence.source = mixed;
+				IEnumerator<int> cursor = sequence.GetEnumerator();
 				try
 				{
-					while (((IIterator)cursor).MoveNext())
+					while (cursor.MoveNext())
 					{
-						int value = cursor.GetCurrent();
+						int value = cursor.Current;
 						mixed ^= value - step;
 						step -= mixed + 3 >> 8;
 					}
