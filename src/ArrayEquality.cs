@@ -10,8 +10,7 @@ internal static class ArrayEquality
         {
             return false;
         }
-        int num = first.Length;
-        if (num != second.Length)
+        if (first.Length != second.Length)
         {
             return false;
         }

@@ -4,8 +4,7 @@ internal sealed class ByteValue : ValueBase
     private byte value;
     public byte GetValue()
     {
-        byte result = value;
-        return result;
+        return value;
     }
     public void SetValue(byte value)
     {

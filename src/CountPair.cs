@@ -4,8 +4,7 @@ internal sealed class CountPair : PairBase
     private int second;
     public int First()
     {
-        int result = first;
-        return result;
+        return first;
     }
     public void First(int value)
     {
@@ -13,8 +12,7 @@ internal sealed class CountPair : PairBase
     }
     public int Second()
     {
-        int result = second;
-        return result;
+        return second;
     }
     public void Second(int value)
     {

@@ -32,10 +32,9 @@ internal sealed class IndexValue : ReadOnlyValue
 	public override ValueBase CopyFrom(ValueBase source)
 	{
 		Tag(source.Tag());
-		ValueKind kind = source.Kind;
-		if (kind == ValueKind.Index)
+		if (source.Kind == ValueKind.Index)
 		{
-			SetIndex(((IndexValue)(object)source).GetIndex());
+			SetIndex(((IndexValue)source).GetIndex());
 		}
 		else
 		{

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Holds a 32-bit setting value and converts other numeric kinds into it.
@@ -64,7 +63,7 @@ internal sealed class IntValue : ValueBase
 			}
 			// Other types go through Convert.ToInt32, which returns 0 for null, can throw for
 			// values out of range, and parses strings.
-			this.Value(Convert.ToInt32(RuntimeHelpers.GetObjectValue(content)));
+			this.Value(Convert.ToInt32(content));
 		}
 	}
 
@@ -98,29 +97,29 @@ internal sealed class IntValue : ValueBase
 		switch (other.Kind)
 		{
 		case ValueKind.Char:
-			this.Value((int) Convert.ToByte(((CharValue) other).GetValue()));
+			this.Value(Convert.ToByte(((CharValue) other).GetValue()));
 			break;
 		case ValueKind.Byte:
-			this.Value((int) ((ByteValue) other).GetValue());
+			this.Value(((ByteValue) other).GetValue());
 			break;
 		case ValueKind.Int16:
-			this.Value((int) ((ShortValue) other).Amount());
+			this.Value(((ShortValue) other).Amount());
 			break;
 		case ValueKind.Int32:
 			this.Value(((IntValue) other).Value());
 			break;
 		case ValueKind.SByte:
-			this.Value((int) ((SByteValue) other).GetValue());
+			this.Value(((SByteValue) other).GetValue());
 			break;
 		case ValueKind.UInt16:
-			this.Value((int) ((UShortValue) other).GetValue());
+			this.Value(((UShortValue) other).GetValue());
 			break;
 		case ValueKind.Int64:
 			// Convert.ToInt32 throws on overflow here, unlike the plain casts in the other cases.
 			this.Value(Convert.ToInt32(((Int64Value) other).GetValue()));
 			break;
 		case ValueKind.Decimal:
-			this.Value(Convert.ToInt32(RuntimeHelpers.GetObjectValue(((DecimalValue) other).GetValue())));
+			this.Value(Convert.ToInt32(((DecimalValue) other).GetValue()));
 			break;
 		case ValueKind.Object:
 			this.Value(Convert.ToInt32(((ObjectValue) other).GetValue()));

@@ -53,8 +53,7 @@ internal sealed class NativeIntValue : ValueBase
 	public override ValueBase CopyFrom(ValueBase other)
 	{
 		this.Tag(other.Tag());
-		ValueKind kind = other.Kind;
-		switch (kind)
+		switch (other.Kind)
 		{
 		case ValueKind.IntPtr:
 			this.Value(((NativeIntValue) other).Value());
@@ -99,8 +98,7 @@ internal sealed class NativeIntValue : ValueBase
 			this.Value((IntPtr) (long) ((SingleValue) other).GetValue());
 			break;
 		case ValueKind.FunctionPointer:
-			MethodValue method = (MethodValue) other;
-			this.Value(method.GetFunctionPointer());
+			this.Value(((MethodValue) other).GetFunctionPointer());
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();

@@ -28,8 +28,7 @@ internal sealed class ResourceAccess
 			return new MethodInvoker(ResourceAccess.host);
 		}
 		ResourceAccess.host = new EngineHost();
-		MethodInvoker result = new MethodInvoker(ResourceAccess.host);
-		return result;
+		return new MethodInvoker(ResourceAccess.host);
 	}
 
 	public static Stream GetResourceStream()

@@ -4,8 +4,7 @@ internal sealed class UInt64Value : ValueBase
     private ulong value;
     public ulong GetValue()
     {
-        ulong result = value;
-        return result;
+        return value;
     }
     public void SetValue(ulong value)
     {
@@ -74,10 +73,10 @@ internal sealed class UInt64Value : ValueBase
                 SetValue((ulong)((SByteValue)other).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetValue((ulong)((UShortValue)other).GetValue());
+                SetValue(((UShortValue)other).GetValue());
                 break;
             case ValueKind.UInt32:
-                SetValue((ulong)((UInt32Value)other).GetValue());
+                SetValue(((UInt32Value)other).GetValue());
                 break;
             case ValueKind.Int64:
                 SetValue((ulong)((Int64Value)other).GetValue());
