@@ -10,43 +10,43 @@ internal static class Ascii85Decoder
             throw new Exception();
         }
         using MemoryStream memoryStream = new MemoryStream(text.Length * 4 / 5);
-        int num = 0;
-        uint num2 = 0u;
+        int count = 0;
+        uint tuple = 0u;
         char[] array = text.ToCharArray();
         for (int i = 0; i < array.Length; i++)
         {
             char c = array[i];
-            if (c == 'z' && num == 0)
+            if (c == 'z' && count == 0)
             {
-                Decode(memoryStream, num2, 0);
+                Decode(memoryStream, tuple, 0);
                 continue;
             }
             if (c < '!' || c > 'u')
             {
                 throw new Exception();
             }
-            num2 = checked(num2 + (uint)((long)s_Pow85[num] * (c - 33)));
-            num++;
-            if (num == 5)
+            tuple = checked(tuple + (uint)((long)s_Pow85[count] * (c - 33)));
+            count++;
+            if (count == 5)
             {
-                Decode(memoryStream, num2, 0);
-                num = 0;
-                num2 = 0u;
+                Decode(memoryStream, tuple, 0);
+                count = 0;
+                tuple = 0u;
             }
         }
-        switch (num)
+        switch (count)
         {
             case 1:
                 throw new Exception();
             default:
             {
-                int num3 = num;
-                while (num3 < 5)
+                int position = count;
+                while (position < 5)
                 {
-                    num2 = checked(num2 + 84u * s_Pow85[num3]);
-                    num3++;
+                    tuple = checked(tuple + 84u * s_Pow85[position]);
+                    position++;
                 }
-                Decode(memoryStream, num2, 5 - num);
+                Decode(memoryStream, tuple, 5 - count);
                 break;
             }
             case 0:
@@ -57,27 +57,26 @@ internal static class Ascii85Decoder
     }
     private static void Decode(Stream stream, uint tuple, int padding)
     {
-        uint num = tuple;
-        byte b = (byte)(num >> 24);
+        byte b = (byte)(tuple >> 24);
         switch (padding)
         {
             default:
                 stream.WriteByte(b);
-                stream.WriteByte((byte)((num >> 16) & 0xFFu));
-                stream.WriteByte((byte)((num >> 8) & 0xFFu));
-                stream.WriteByte((byte)(num & 0xFFu));
+                stream.WriteByte((byte)((tuple >> 16) & 0xFFu));
+                stream.WriteByte((byte)((tuple >> 8) & 0xFFu));
+                stream.WriteByte((byte)(tuple & 0xFFu));
                 break;
             case 3:
                 stream.WriteByte(b);
                 break;
             case 2:
                 stream.WriteByte(b);
-                stream.WriteByte((byte)((num >> 16) & 0xFFu));
+                stream.WriteByte((byte)((tuple >> 16) & 0xFFu));
                 break;
             case 1:
                 stream.WriteByte(b);
-                stream.WriteByte((byte)((num >> 16) & 0xFFu));
-                stream.WriteByte((byte)((num >> 8) & 0xFFu));
+                stream.WriteByte((byte)((tuple >> 16) & 0xFFu));
+                stream.WriteByte((byte)((tuple >> 8) & 0xFFu));
                 break;
         }
     }
