@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.IO;
 using System.Windows.Forms;
 
 /// <summary>
@@ -33,25 +32,19 @@ public sealed class MainForm2 : Form
 	private void HandleFirst(object sender, EventArgs e)
 	{
 		object[] args = new object[] { this, sender, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "\\A=2dNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "\\A=2dNK'![", args);
 	}
 
 	private void HandleSecond(object sender, EventArgs e)
 	{
 		object[] args = new object[] { this, sender, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "f\\MRKNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "f\\MRKNK'![", args);
 	}
 
 	private void HandleThird(object sender, EventArgs e)
 	{
 		object[] args = new object[] { this, sender, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "9AY\\iNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "9AY\\iNK'![", args);
 	}
 
 	/// <summary>
@@ -61,17 +54,13 @@ public sealed class MainForm2 : Form
 	protected override void Dispose(bool disposing)
 	{
 		object[] args = new object[] { this, disposing };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "M:moMNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "M:moMNK'![", args);
 	}
 
 	private void UpdateView()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "1sM&ANK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "1sM&ANK'![", args);
 	}
 
 	/// <summary>
@@ -80,8 +69,6 @@ public sealed class MainForm2 : Form
 	private void InitializeComponent()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "O0Xe,NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "O0Xe,NK'![", args);
 	}
 }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.IO;
 
 /// <summary>
 /// Prints a titled table of columns and rows. Every routine is handed to the embedded engine with
@@ -50,41 +49,31 @@ internal sealed class PrintReport
 	private void Prepare()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "f]8$QNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "f]8$QNK'![", args);
 	}
 
 	public void Reset()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "\"Q59#NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "\"Q59#NK'![", args);
 	}
 
 	public void Reload()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "Hf0mENK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "Hf0mENK'![", args);
 	}
 
 	private void OnBeginPrint(object sender, PrintEventArgs e)
 	{
 		object[] args = new object[] { this, sender, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "$\\j_'NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "$\\j_'NK'![", args);
 	}
 
 	private void OnPrintPage(object sender, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, sender, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "&>\"rDNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "&>\"rDNK'![", args);
 	}
 
 	/// <summary>
@@ -94,11 +83,9 @@ internal sealed class PrintReport
 	private void BuildRectangle(ref Rectangle bounds, int left, int top, int width, int height)
 	{
 		object[] args = new object[] { this, bounds, left, top, width, height };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
 		try
 		{
-			invoker.Invoke(stream, "@?ln7NK'![", args);
+			ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "@?ln7NK'![", args);
 		}
 		finally
 		{
@@ -112,11 +99,9 @@ internal sealed class PrintReport
 	private void DrawText(ref RectangleF bounds, string text, Font font, int left, int top, int width, int height, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, bounds, text, font, left, top, width, height, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
 		try
 		{
-			invoker.Invoke(stream, "/s_QZNK'![", args);
+			ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "/s_QZNK'![", args);
 		}
 		finally
 		{
@@ -127,25 +112,19 @@ internal sealed class PrintReport
 	private void DrawHeader(PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "^QOY=NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "^QOY=NK'![", args);
 	}
 
 	private void DrawBody(PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "#-*`FNK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "#-*`FNK'![", args);
 	}
 
 	private void DrawFooter(PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "k,49$NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "k,49$NK'![", args);
 	}
 
 	/// <summary>
@@ -155,11 +134,9 @@ internal sealed class PrintReport
 	private void DrawTitle(ref int top, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, top, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
 		try
 		{
-			invoker.Invoke(stream, "\\tb=INK'![", args);
+			ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "\\tb=INK'![", args);
 		}
 		finally
 		{
@@ -170,9 +147,7 @@ internal sealed class PrintReport
 	private void DrawPageNumber(int top, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, top, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, "f$BD<NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "f$BD<NK'![", args);
 	}
 
 	/// <summary>
@@ -240,11 +215,9 @@ internal sealed class PrintReport
 	private void DrawSection(string key, ref int top, int left, PrintPageEventArgs e)
 	{
 		object[] args = new object[] { this, top, left, e };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
 		try
 		{
-			invoker.Invoke(stream, key, args);
+			ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), key, args);
 		}
 		finally
 		{
@@ -259,11 +232,9 @@ internal sealed class PrintReport
 	private static void CreateResources(ref Font titleFont, ref Font headerFont, ref Font bodyFont, ref PrintDocument printDocument, ref string title, ref ArrayList columns, ref ArrayList rows, ref List<string> lines)
 	{
 		object[] args = new object[] { titleFont, headerFont, bodyFont, printDocument, title, columns, rows, lines };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
 		try
 		{
-			invoker.Invoke(stream, "($U^=NK'![", args);
+			ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "($U^=NK'![", args);
 		}
 		finally
 		{
@@ -281,8 +252,6 @@ internal sealed class PrintReport
 	private void Configure()
 	{
 		object[] args = new object[] { this };
-		MethodInvoker invoker = ResourceAccess.CreateInvoker();
-		Stream stream = ResourceAccess.GetResourceStream();
-		invoker.Invoke(stream, ";sK@'NK'![", args);
+		ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), ";sK@'NK'![", args);
 	}
 }
