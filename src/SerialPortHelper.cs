@@ -3,14 +3,14 @@ internal sealed class SerialPortHelper
 {
     internal static bool TryReadPort(ProSerialPort port, out string message)
     {
-        object[] array = new object[2] { port, null };
+        object[] args = new object[2] { port, null };
         try
         {
-            return (bool)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "JV9&ENK'![", array);
+            return (bool)ResourceAccess.CreateInvoker().Invoke(ResourceAccess.GetResourceStream(), "JV9&ENK'![", args);
         }
         finally
         {
-            message = (string)array[1];
+            message = (string)args[1];
         }
     }
     private static int ParsePortNumber(string portName)
